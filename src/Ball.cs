@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Ball : MonoBehaviour {
+
+	public bool pressiPhonePassButton;
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace Team {
+
+	[System.Serializable]
+	public class Team_Colors {
+
+		public Material shirt;
+	}
+}
