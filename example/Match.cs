@@ -21,6 +21,9 @@ public class Match {
 		Pass pass 			= field.AddComponent <Pass> ();
 		pass.Ball 			= field.AddComponent <Ball> ();
 
+		PlayerOnline_Script local 	= new GameObject ().AddComponent <PlayerOnline_Script> ();
+		local.photonView.isMine 	= true;
+
 		GameObject remote 		= new GameObject ();
 		remote.AddComponent <TextMesh> ();
 		PlayerOnline_Script player 	= remote.AddComponent <PlayerOnline_Script> ();
@@ -29,6 +32,7 @@ public class Match {
 
 		foreach (string message in new string[] { "Awake", "Start", "Update", "LateUpdate" }) {
 			field.SendMessage (message);
+			local.gameObject.SendMessage (message);
 			remote.SendMessage (message);
 		}
 

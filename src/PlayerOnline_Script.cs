@@ -12,10 +12,15 @@ public class PlayerOnline_Script : Photon.MonoBehaviour {
 	private CoreGame coreGame;
 
 	private static int number = 0;
+	private static CoreGame numberedCoreGame;
 
 	void Awake () {
 
 		coreGame 			= FindObjectOfType (typeof(CoreGame)) as CoreGame;
+		if (coreGame != numberedCoreGame) {
+			numberedCoreGame 	= coreGame;
+			number 			= 0;
+		}
 	}
 
 	void Start () {
@@ -29,9 +34,11 @@ public class PlayerOnline_Script : Photon.MonoBehaviour {
 			coreGame.SetTeamColorsToPlayer(gameObject, "Player_1", coreGame.onlineNumbers[number]);
 		}
 
-		// Shared by every instance, so each remote player that starts takes the next slot of
+		// Shared by every instance of a match, so each remote player that starts takes the next slot of
 		// onlineNumbers; more remote players than entries would index past its end.
-		number ++;
+		if (!photonView.isMine) {
+			number ++;
+		}
 	}
 
 	void Update () {
