@@ -45,8 +45,7 @@ public class PlayerOnline_Script : Photon.MonoBehaviour {
 
 		// Compares the last networked position with where the transform was at the end of the
 		// previous frame; movement under 0.001 units still counts as resting.
-		Vector3 dist 	= serializedPos - oldPos;
-		float distX 	= dist.magnitude;
+		float distance 	= (serializedPos - oldPos).magnitude;
 
 		switch (_state) {
 		case Player.Player_State.PREPARE_TO_KICK_OFF:
@@ -58,7 +57,7 @@ public class PlayerOnline_Script : Photon.MonoBehaviour {
 		case Player.Player_State.MOVE_AUTOMATIC:
 		case Player.Player_State.STOLE_BALL:
 		case Player.Player_State.OPONENT_ATTACK:
-			animation.Play (distX > 0.001f ? "running" : "rest");
+			animation.Play (distance > 0.001f ? "running" : "rest");
 			break;
 		case Player.Player_State.TACKLE:
 			animation.Play ("tackle");
