@@ -92,7 +92,7 @@ public class PlayerOnline_Script : Photon.MonoBehaviour {
 		return _state;
 	}
 
-	public void SetState (Player.Player_State __state) {
-		_state = __state;
+	public void SetState (Player.Player_State state) {
+		_state = state;
 	}
 }
